@@ -1,0 +1,22 @@
+using System;
+
+namespace CYVITIX.Campaigns.Contract.Models.CallEventDataModel
+{
+    public static class DateTimeHelper
+    {
+        public static DateTime ToUtcDateTime(DateTime? dt)
+        {
+            if (dt.HasValue)
+            {
+                DateTime? datetime = dt.Value;
+                if (datetime.Value.Kind == DateTimeKind.Unspecified)
+                {
+                    datetime = DateTime.SpecifyKind(datetime.Value, DateTimeKind.Utc);
+                }
+
+                return TimeZoneInfo.ConvertTimeToUtc(datetime.Value);
+            }
+            return DateTime.MinValue;
+        }
+    }
+}

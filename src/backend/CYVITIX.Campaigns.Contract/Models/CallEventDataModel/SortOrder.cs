@@ -1,0 +1,7 @@
+namespace CYVITIX.Campaigns.Contract.Models.CallEventDataModel;
+
+public enum SortOrder
+{
+    Asc,
+    Desc
+}

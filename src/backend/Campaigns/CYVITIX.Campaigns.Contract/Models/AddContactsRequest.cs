@@ -1,0 +1,16 @@
+using System.Runtime.Serialization;
+using System.Text.Json.Serialization;
+
+namespace CYVITIX.Campaigns.Contract.Models;
+
+[DataContract]
+public class AddContactsRequest
+{
+    [DataMember(Order = 1)]
+    [JsonIgnore]
+    public string CampaignId { get; set; } = string.Empty;
+    
+    
+    [DataMember(Order = 2)]
+    public string[] ContactIds { get; set; } = [];
+}

@@ -1,0 +1,297 @@
+using Microsoft.AspNetCore.Authorization;
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.Extensions.Logging;
+using CYVITIX.Campaigns.Contract.Models.CallEventDataModel;
+using CYVITIX.Campaigns.Contract.Models.CallEventRequestResponse;
+using CYVITIX.Campaigns.Contract.Services;
+using CYVITIX.Service.Base.Controllers;
+using CYVITIX.Service.Base.Models.Responses;
+using CYVITIX.Service.Base.Services.Context;
+using CYVITIX.Service.Base.Services.Discovery;
+using CYVITIX.Service.Datastore.Postgres.Enums;
+
+namespace CYVITIX.Campaigns.Contract.Controllers
+{
+    [Produces("application/json")]
+    [Route("api/v1/callevents")]
+    [Authorize]
+    public class CallEventController : ApiController
+    {
+        private readonly IDiscoverableService<ICallEventsService> _callEventsServiceDiscovery;
+        private readonly IRequestData _requestData;
+
+        public CallEventController(
+            IDiscoverableService<ICallEventsService> callEventsServiceDiscovery,
+            ILogger<CallEventController> logger,
+            IRequestData requestData
+            ) :
+            base(logger)
+        {
+            _callEventsServiceDiscovery = callEventsServiceDiscovery;
+            _requestData = requestData;
+        }
+
+        [HttpGet]
+        [ProducesResponseType(typeof(GetCallEventsResponse), 200)]
+        [ProducesResponseType(typeof(GetCallEventsResponse), 404)]
+        [ProducesResponseType(typeof(GetCallEventsResponse), 400)]
+
+        public async Task<IActionResult> GetCallEvents([FromQuery] string[] userId, [FromQuery] string[] listId, [FromQuery] bool showAll, [FromQuery] string scheduledType, [FromQuery] string startTime, [FromQuery] string endTime, CancellationToken cancellationToken = default
+        )
+        {
+            var service = await _callEventsServiceDiscovery.GetServiceAsync(cancellationToken).ConfigureAwait(false);
+            if (service is null)
+            {
+                return this.FormatResponse(new ServiceNotAvaliableResponse($"{nameof(ICallEventsService)}"), "GetCallEvents");
+            }
+
+            var context = ConfigureCallContext(_requestData, cancellationToken);
+            var request = new GetCallEventsQuery
+            {
+                UserIds = userId?.ToList(),
+                ListIds = listId?.ToList(),
+                ShowAll = showAll,
+                ScheduledType = scheduledType,
+                StartTime = startTime,
+                EndTime = endTime
+            };
+
+            var response = await service.GetCallEvents(request, context).ConfigureAwait(false);
+            return this.FormatListResponse(response, "GetCallEvents");
+        }
+
+        [HttpGet("call")]
+        [ProducesResponseType(typeof(NextCallResponse), 200)]
+        [ProducesResponseType(typeof(NextCallResponse), 404)]
+        [ProducesResponseType(typeof(NextCallResponse), 400)]
+        public async Task<IActionResult> GetNextCall([FromQuery] NextCallFeatureQuery request, CancellationToken cancellationToken = default
+        )
+        {
+            var service = await _callEventsServiceDiscovery.GetServiceAsync(cancellationToken).ConfigureAwait(false);
+            if (service is null)
+            {
+                return this.FormatResponse(new ServiceNotAvaliableResponse($"{nameof(ICallEventsService)}"), "GetNextCall");
+            }
+
+            var context = ConfigureCallContext(_requestData, cancellationToken);
+            
+            var response = await service.GetNextCall(request, context).ConfigureAwait(false);
+            return this.FormatDataResponse(response, "GetNextCall");
+        }
+
+
+        [HttpGet("{id}")]
+        [ProducesResponseType(typeof(GetCallEventByIdResponse), 200)]
+        [ProducesResponseType(typeof(GetCallEventByIdResponse), 404)]
+        [ProducesResponseType(typeof(GetCallEventByIdResponse), 400)]
+        public async Task<IActionResult> GetCallEventById(string id, CancellationToken cancellationToken = default
+        )
+        {
+            var service = await _callEventsServiceDiscovery.GetServiceAsync(cancellationToken).ConfigureAwait(false);
+            if (service is null)
+            {
+                return this.FormatResponse(new ServiceNotAvaliableResponse($"{nameof(ICallEventsService)}"), "GetCallEventById");
+            }
+
+            var context = ConfigureCallContext(_requestData, cancellationToken);
+
+            var request = new GetCallEventByIdQuery
+            {
+                Id = id,
+            };
+
+            var response = await service.GetCallEventById(request, context).ConfigureAwait(false);
+            return this.FormatDataResponse(response, "GetCallEventById");
+        }
+
+        [HttpPost]
+        [ProducesResponseType(typeof(CreateCallEventResponse), 200)]
+        [ProducesResponseType(typeof(CreateCallEventResponse), 404)]
+        [ProducesResponseType(typeof(CreateCallEventResponse), 400)]
+        public async Task<IActionResult> CreateCallEvent([FromBody] CreateCallEventRequest createCallEventRequest, CancellationToken cancellationToken = default
+        )
+        {
+            _ = ModelState;
+            if (createCallEventRequest == null)
+            {
+                throw new ArgumentNullException("CreateCallEventRequest", "Request body is null");
+            }
+
+            var callEventsService = await _callEventsServiceDiscovery.GetServiceAsync(cancellationToken).ConfigureAwait(false);
+            if (callEventsService is null)
+            {
+                return this.FormatResponse(new ServiceNotAvaliableResponse($"{nameof(ICallEventsService)}"), "CreateCallEvent");
+            }
+
+            var context = ConfigureCallContext(_requestData, cancellationToken); 
+            
+            var request = new CreateCallEventRequest
+            {
+                CallTime = createCallEventRequest.CallTime,
+                CallTimeEnd = createCallEventRequest.CallTimeEnd,
+                ContactId = createCallEventRequest.ContactId,
+                CampaignId = createCallEventRequest.CampaignId,
+                UserId = createCallEventRequest.UserId,
+                ScheduleType = createCallEventRequest.ScheduleType,
+                Note = createCallEventRequest.Note,
+            };
+
+            var response = await callEventsService.CreateCallEvent(request, context).ConfigureAwait(false);
+            if (response.Error != null)
+            {
+                return this.FormatDataResponse(response, "CreateCallEvent");
+            }
+            
+            if (!string.IsNullOrEmpty(createCallEventRequest.CallRecordId))
+            {
+                var updateCallAction = new AddCallActionRequest
+                {
+                    ActionId = createCallEventRequest.ActionId,
+                    ReferenceId = response?.Data?.CallEventId,
+                    ActionType = ActionType.Callback,
+                    CallRecordId = createCallEventRequest.CallRecordId
+                };
+
+                var updateCallResponse = await callEventsService.CreateCallActionEvent(updateCallAction, context).ConfigureAwait(false);
+                if (updateCallResponse.Error != null)
+                {
+                    return this.FormatDataResponse(updateCallResponse, "CreateCallEvent");
+                }
+            }
+
+            return this.FormatDataResponse(response, "CreateCallEvent");
+        }
+
+        [HttpPost("bulk")]
+        [ProducesResponseType(typeof(BulkCreateCallEventResponse), 200)]
+        [ProducesResponseType(typeof(BulkCreateCallEventResponse), 404)]
+        [ProducesResponseType(typeof(BulkCreateCallEventResponse), 400)]
+        public async Task<IActionResult> CreateBulkCallEvents([FromBody] BulkCreateCallEventRequest createCallEventRequest, CancellationToken cancellationToken = default
+        )
+        {
+            var service = await _callEventsServiceDiscovery.GetServiceAsync(cancellationToken).ConfigureAwait(false);
+            if (service is null)
+            {
+                return this.FormatResponse(new ServiceNotAvaliableResponse($"{nameof(ICallEventsService)}"), "CreateBulkCallEvents");
+            }
+
+            var context = ConfigureCallContext(_requestData, cancellationToken);
+
+            var request = new BulkCreateCallEventRequest
+            {
+                CallEvents = createCallEventRequest.CallEvents,
+                StartDate = createCallEventRequest.StartDate,
+                DataSource = createCallEventRequest.DataSource,
+                DurationInDays = createCallEventRequest.DurationInDays,
+                SyncToken = createCallEventRequest.SyncToken
+            };
+
+            var response = await service.CreateBulkCallEvents(request, context).ConfigureAwait(false);
+            return this.FormatDataResponse(response, "CreateBulkCallEvents");
+        }
+
+        [HttpPut]
+        [ProducesResponseType(typeof(UpdateCallEventsResponse), 200)]
+        [ProducesResponseType(typeof(UpdateCallEventsResponse), 404)]
+        [ProducesResponseType(typeof(UpdateCallEventsResponse), 400)]
+        public async Task<IActionResult> UpdateCallEvents([FromBody] UpdateCallEventsRequest updateCallEventRequest, CancellationToken cancellationToken = default
+        )
+        {
+            var service = await _callEventsServiceDiscovery.GetServiceAsync(cancellationToken).ConfigureAwait(false);
+            if (service is null)
+            {
+                return this.FormatResponse(new ServiceNotAvaliableResponse($"{nameof(ICallEventsService)}"), "UpdateCallEvents");
+            }
+
+            var context = ConfigureCallContext(_requestData, cancellationToken);
+
+            var request = new UpdateCallEventsRequest
+            {
+                CallTime = updateCallEventRequest.CallTime,
+                CallTimeEnd = updateCallEventRequest.CallTimeEnd,
+                UserId = updateCallEventRequest.UserId,
+                CallEventIds = updateCallEventRequest.CallEventIds
+            };
+
+            var response = await service.UpdateCallEvents(request, context).ConfigureAwait(false);
+            return this.FormatListResponse(response, "UpdateCallEvents");
+        }
+
+        [HttpPut("{id}")]
+        [ProducesResponseType(typeof(UpdateCallEventResponse), 200)]
+        [ProducesResponseType(typeof(UpdateCallEventResponse), 404)]
+        [ProducesResponseType(typeof(UpdateCallEventResponse), 400)]
+        public async Task<IActionResult> UpdateCallEvent(string id, [FromBody] UpdateCallEventRequestCommand updateCallEventRequestCommand, CancellationToken cancellationToken = default
+        )
+        {
+            var service = await _callEventsServiceDiscovery.GetServiceAsync(cancellationToken).ConfigureAwait(false);
+            if (service is null)
+            {
+                return this.FormatResponse(new ServiceNotAvaliableResponse($"{nameof(ICallEventsService)}"), "UpdateCallEvent");
+            }
+
+            var context = ConfigureCallContext(_requestData, cancellationToken);
+
+            var request = new UpdateCallEventRequest
+            {
+                Note = updateCallEventRequestCommand.Note,
+                CallTime = updateCallEventRequestCommand.CallTime,
+                CallTimeEnd = updateCallEventRequestCommand.CallTimeEnd,
+                UserId = updateCallEventRequestCommand.UserId,
+                CallEventId = id,
+                CampaignId = updateCallEventRequestCommand.CampaignId
+            };
+
+            var response = await service.UpdateCallEvent(request, context).ConfigureAwait(false);
+            return this.FormatDataResponse(response, "UpdateCallEvent");
+        }
+
+        [HttpDelete("{id}")]
+        [ProducesResponseType(typeof(AddCallActionResponse<bool>), 200)]
+        [ProducesResponseType(typeof(AddCallActionResponse<bool>), 404)]
+        [ProducesResponseType(typeof(AddCallActionResponse<bool>), 400)]
+        public async Task<IActionResult> DeleteCallEvent(string id, CancellationToken cancellationToken = default
+        )
+        {
+            var service = await _callEventsServiceDiscovery.GetServiceAsync(cancellationToken).ConfigureAwait(false);
+            if (service is null)
+            {
+                return this.FormatResponse(new ServiceNotAvaliableResponse($"{nameof(ICallEventsService)}"), "DeleteCallEvent");
+            }
+
+            var context = ConfigureCallContext(_requestData, cancellationToken);
+
+            var request = new DeleteCallEventsRequest
+            {
+                CallEventIds = [id]
+            };
+
+            var response = await service.DeleteCallEvent(request, context).ConfigureAwait(false);
+            return this.FormatDataResponse(response, "DeleteCallEvent");
+        }
+
+        [HttpDelete]
+        [ProducesResponseType(typeof(AddCallActionResponse<bool>), 200)]
+        [ProducesResponseType(typeof(AddCallActionResponse<bool>), 404)]
+        [ProducesResponseType(typeof(AddCallActionResponse<bool>), 400)]
+        public async Task<IActionResult> DeleteCallEvents([FromQuery] List<string> ids, CancellationToken cancellationToken = default
+        )
+        {
+            var service = await _callEventsServiceDiscovery.GetServiceAsync(cancellationToken).ConfigureAwait(false);
+            if (service is null)
+            {
+                return this.FormatResponse(new ServiceNotAvaliableResponse($"{nameof(ICallEventsService)}"), "DeleteCallEvents");
+            }
+
+            var context = ConfigureCallContext(_requestData, cancellationToken);
+
+            var request = new DeleteCallEventsRequest
+            {
+                CallEventIds = ids
+            };
+
+            var response = await service.DeleteCallEvent(request, context).ConfigureAwait(false);
+            return this.FormatDataResponse(response, "DeleteCallEvents");
+        }
+    }
+}

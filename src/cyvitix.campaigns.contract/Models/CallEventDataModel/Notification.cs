@@ -1,0 +1,36 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+using System;
+using System.Collections.Generic;
+using CYVITIX.Service.Base.Constants;
+using CYVITIX.Service.Datastore.Postgres.DomainModels;
+
+namespace CYVITIX.Campaigns.Contract.Models.CallEventDataModel;
+
+public class Notification
+{
+    [JsonIgnore]
+    public string? TenantCode { get; set; }
+
+    [JsonConverter(typeof(StringEnumConverter))] 
+    public NotificationType NotificationType { get; set; }
+
+    public string UserId { get; set; } = string.Empty;
+
+    public DateTime? ScheduleDateTime { get; set; }
+
+    public Dictionary<string, string> Content { get; set; } = null!;
+
+    public Notification AddContactDetailsToContent(Contact contact)
+    {
+        Content ??= new Dictionary<string, string>();
+
+        Content["contactId"] = contact.Id;
+        Content["contactName"] = (contact.FirstName + " " + contact.LastName).Trim();
+        Content["contactPhotoUrl"] = contact.PhotoUrl;
+        Content["contactPhone"] = contact.Phone;
+        Content["contactMobilePhone"] = contact.MobilePhone;
+        Content["accountName"] = contact.AccountName;
+        return this;
+    }
+}

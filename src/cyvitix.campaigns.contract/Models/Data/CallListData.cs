@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+
+namespace CYVITIX.Campaigns.Contract.Models.Data;
+
+[DataContract]
+public class CallListData
+{
+	[DataMember(Order = 1)]
+	public string Id { get; set; } = string.Empty;
+
+	[DataMember(Order = 2)]
+	public string Name { get; set; } = string.Empty;
+}

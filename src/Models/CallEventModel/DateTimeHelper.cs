@@ -4,7 +4,7 @@ namespace CYVITIX.Campaigns.Contract.Models.CallEventDataModel
 {
     public static class DateTimeHelper
     {
-        public static DateTime ToUtcDateTime(DateTime? dt)
+        public static DateTime ToUtcDateTime(this DateTime? dt)
         {
             if (dt.HasValue)
             {

@@ -79,4 +79,19 @@ public interface ICampaignsService
     [OperationContract]
     Task<GetContactsFromCallListResponse> GetContactsFromCallListAsync(GetContactsFromCallListRequest request,
         CallContext context = default);
+
+    [OperationContract]
+    Task<AddScriptResponse> AddScriptAsync(AddScriptRequest request, CallContext context = default);
+
+    [OperationContract]
+    Task<ListScriptsResponse> ListScriptsAsync(ListScriptsRequest request, CallContext context = default);
+
+    [OperationContract]
+    Task<GetScriptResponse> GetScriptAsync(GetScriptRequest request, CallContext context = default);
+
+    [OperationContract]
+    Task<DeleteScriptResponse> DeleteScriptAsync(DeleteScriptRequest request, CallContext context = default);
+
+    [OperationContract]
+    Task<UpdateScriptResponse> UpdateScriptAsync(UpdateScriptRequest request, CallContext context = default);
 }

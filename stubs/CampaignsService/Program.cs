@@ -10,6 +10,7 @@ builder.Services.AddSingleton(_ => Store.Load(Path.Combine(builder.Environment.C
 var app = builder.Build();
 app.MapGrpcService<CallEventsGrpcService>();
 app.MapGrpcService<CallEventsV2GrpcService>();
+app.MapGrpcService<CampaignsGrpcService>();
 app.Run();
 
 public partial class Program;

@@ -223,7 +223,7 @@ public class CallEventRouteTests(CampaignsStack stack) : IClassFixture<Campaigns
         using var gateway = CampaignsStack.GatewayWith("");
         var client = gateway.CreateClient();
         client.DefaultRequestHeaders.Add("X-User-Id", "u-1");
-        foreach (var path in new[] { "/api/v1/callevents", "/api/v1/callevents/any", "/api/v2/callevents" })
+        foreach (var path in new[] { "/api/v1/callevents", "/api/v1/callevents/any", "/api/v2/callevents", "/api/v1/Scripts/any" })
         {
             await client.GetAsync(path).Read(HttpStatusCode.ServiceUnavailable);
         }

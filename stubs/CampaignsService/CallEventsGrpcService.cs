@@ -172,10 +172,11 @@ public class CallEventsGrpcService(Store store) : ICallEventsService
                 return Task.FromResult(new UpdateCallEventsResponse(Errors.NotFound("call event", missing)));
             }
 
+            var caller = Caller.From(context);
             var callEvents = ids.Select(store.FindCallEvent).ToList();
             foreach (var callEvent in callEvents)
             {
-                Update(callEvent, request.UserId, callTime, callTimeEnd, Caller.From(context));
+                Update(callEvent, request.UserId, callTime, callTimeEnd, caller);
             }
 
             return Task.FromResult(new UpdateCallEventsResponse(callEvents.ToCallEventListModel().ToArray()));

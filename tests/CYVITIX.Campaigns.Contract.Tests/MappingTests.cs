@@ -1,5 +1,6 @@
 using CYVITIX.Campaigns.Contract.Models;
 using CYVITIX.Campaigns.Contract.Models.CallEventDataModel;
+using CYVITIX.Campaigns.Contract.Models.CallEventRequestResponse;
 using CYVITIX.Service.Datastore.Postgres.DomainModels;
 using CYVITIX.Service.Datastore.Postgres.Enums;
 using CYVITIX.Service.Datastore.Postgres.Models.Actions;
@@ -52,6 +53,14 @@ public class MappingTests
 
         Assert.Equal(("a-1", "Analytical Engines", "+441999"), (own.Id, own.Name, own.Phone));
         Assert.Equal(("a-9", "Difference Ltd", "+442000"), (given.Id, given.Name, given.Phone));
+    }
+
+    [Fact]
+    public void A_generic_add_call_action_response_carries_data_and_count_over_grpc()
+    {
+        var copy = ProtoBuf.Serializer.DeepClone(new AddCallActionResponse<string>("cr-1", 3));
+
+        Assert.Equal(("cr-1", 3), (copy.Data, copy.Count));
     }
 
     [Fact]

@@ -31,7 +31,7 @@ public class AddCallActionResponse<T> : GrpcDataResponse<T>
     [DataMember(Order = 2)]
     public override T Data { get; set; }
 
-    [DataMember(Order = 2)]
+    [DataMember(Order = 3)]
     public int Count { get; set; }
 
 }

@@ -113,13 +113,18 @@ public class CallEventRouteTests(CampaignsStack stack) : IClassFixture<Campaigns
     [Fact]
     public async Task Job5_bulk_creates_the_events_in_the_window_with_the_requests_data_source()
     {
-        var inside = new { id = "bulk-in", userId = "u-2", contactId = "c-2", campaignId = "cmp-1", callTime = "2031-01-06T10:00:00Z" };
+        // u-9 is no user of the seed: the stored event has its user id but no user loaded with it.
+        var inside = new { id = "bulk-in", userId = "u-9", contactId = "c-2", campaignId = "cmp-1", callTime = "2031-01-06T10:00:00Z", isTimeSet = true,
+            interactions = new[] { new { status = "Failed", callEventId = "bulk-in" } } };
         var outside = new { id = "bulk-out", userId = "u-2", contactId = "c-2", campaignId = "cmp-1", callTime = "2031-01-08T10:00:00Z" };
 
-        var count = await _client.Post("/api/v1/callevents/bulk", new { startDate = "2031-01-06T00:00:00Z", durationInDays = 2, dataSource = "Crm", callEvents = new[] { inside, outside } }).Read();
+        var count = await _client.Post("/api/v1/callevents/bulk", new { startDate = "2031-01-06T00:00:00Z", durationInDays = 2, dataSource = "Crm", callEvents = new object[] { inside, outside } }).Read();
 
         Assert.Equal("1", count.Text("data"));
-        Assert.Equal("Crm", (await _client.GetAsync("/api/v1/callevents/bulk-in").Read()).GetProperty("data").Text("dataSource"));
+        var stored = (await _client.GetAsync("/api/v1/callevents/bulk-in").Read()).GetProperty("data");
+        Assert.Equal(("Crm", "u-9", true), (stored.Text("dataSource"), stored.Text("userId"), stored.GetProperty("isTimeSet").GetBoolean()));
+        Assert.Equal(["Failed"], stored.GetProperty("interactions").Texts("status"));
+        Assert.Equal(["u-9"], (await _client.GetAsync($"/api/v2/callevents?userId=u-9&{Window("2031-01-06")}").Read()).GetProperty("data").Texts("userId"));
         await _client.GetAsync("/api/v1/callevents/bulk-out").Read(HttpStatusCode.NotFound);
     }
 

@@ -47,8 +47,8 @@ public static class CallEventExtension
                 CreatedBy = callEvent.CreatedBy,
                 DeletedDateTime = callEvent.DeletedDateTime
                 , 
-                TenantCode=callEvent.TenantCode
- 
+                TenantCode=callEvent.TenantCode,
+                IsTimeSet = callEvent.IsTimeSet
                 
             };
             callEventList.Add(callEventDomain);
@@ -313,7 +313,7 @@ public static class CallEventExtension
             RemoteId = callEvent.RemoteId,
             ContactId = callEvent.ContactId,
             ContactDetails = contact != null ? ContactExtension.ToContactDataModel(contact,account) : null,
-            UserId = user?.Id,
+            UserId = callEvent.UserId,
             UserFirstName = user?.FirstName,
             UserLastName = user?.LastName,
             CampaignId = callEvent.CampaignId,
@@ -347,7 +347,7 @@ public static class CallEventExtension
             ContactId = callEvent.ContactId,
 
             DataSource = callEvent.DataSource,
-            UserId = callEvent.User?.Id,
+            UserId = callEvent.UserId,
             FirstEventAt = callEvent.FirstEventAt,
             Interactions = callEvent.Interactions?.ToInteractionDBModel(),
             LastEventAt = callEvent.LastEventAt,
@@ -366,7 +366,8 @@ public static class CallEventExtension
             Id = callEvent.Id,
             CreatedBy = callEvent.CreatedBy,
             CreatedDate = callEvent.CreatedDate,
-            DeletedDateTime = callEvent.DeletedDateTime
+            DeletedDateTime = callEvent.DeletedDateTime,
+            IsTimeSet = callEvent.IsTimeSet
         };
         return ds;
     }
@@ -462,13 +463,13 @@ public static class CallEventExtension
         {
             var model = new Interaction()
             {
-                CallDuration = (int)item?.CallDuration,
+                CallDuration = item?.CallDuration ?? 0,
                 CallEventId = item.CallEventId,
                 CallRecordWrapUpStatus = item?.CallRecordWrapUpStatus,
                 CampaignId = item?.CampaignId,
                 Id = item?.Id,
                 Status = item?.Status,
-                Time =  (DateTime)item?.Time,
+                Time = item?.Time ?? DateTime.MinValue,
                 Type = item?.Type
             };
             response.Add(model);

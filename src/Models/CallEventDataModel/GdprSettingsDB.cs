@@ -1,5 +1,5 @@
 using System.Runtime.Serialization;
-using cyvitix.campaigns.contract.Models.Enums;
+using CYVITIX.Campaigns.Contract.Models.Enums;
 
 namespace CYVITIX.Campaigns.Contract.Models.CallEventDataModel;
 

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.Serialization;
-using cyvitix.campaigns.contract.Models.Enums;
+using CYVITIX.Campaigns.Contract.Models.Enums;
 
 namespace CYVITIX.Campaigns.Contract.Models.CallEventDataModel;
 

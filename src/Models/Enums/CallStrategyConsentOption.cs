@@ -1,4 +1,4 @@
-namespace cyvitix.campaigns.contract.Models.Enums;
+namespace CYVITIX.Campaigns.Contract.Models.Enums;
 
 /// <summary>
 /// A contact's consent to be called; its name is the default of each consent in <c>GdprSettingsDB</c>.

@@ -42,7 +42,7 @@ namespace CYVITIX.Campaigns.Contract.Controllers
             var service = await _callEventsServiceDiscovery.GetServiceAsync(cancellationToken).ConfigureAwait(false);
             if (service is null)
             {
-                return this.FormatResponse(new ServiceNotAvaliableResponse($"{nameof(ICallEventsService)}"), "GetCallEvents");
+                return this.FormatResponse(new ServiceNotAvaliableResponse(nameof(ICallEventsService)), nameof(GetCallEvents));
             }
 
             var context = ConfigureCallContext(_requestData, cancellationToken);
@@ -57,7 +57,7 @@ namespace CYVITIX.Campaigns.Contract.Controllers
             };
 
             var response = await service.GetCallEvents(request, context).ConfigureAwait(false);
-            return this.FormatListResponse(response, "GetCallEvents");
+            return this.FormatListResponse(response, nameof(GetCallEvents));
         }
 
         [HttpGet("call")]
@@ -70,13 +70,13 @@ namespace CYVITIX.Campaigns.Contract.Controllers
             var service = await _callEventsServiceDiscovery.GetServiceAsync(cancellationToken).ConfigureAwait(false);
             if (service is null)
             {
-                return this.FormatResponse(new ServiceNotAvaliableResponse($"{nameof(ICallEventsService)}"), "GetNextCall");
+                return this.FormatResponse(new ServiceNotAvaliableResponse(nameof(ICallEventsService)), nameof(GetNextCall));
             }
 
             var context = ConfigureCallContext(_requestData, cancellationToken);
             
             var response = await service.GetNextCall(request, context).ConfigureAwait(false);
-            return this.FormatDataResponse(response, "GetNextCall");
+            return this.FormatDataResponse(response, nameof(GetNextCall));
         }
 
 
@@ -90,7 +90,7 @@ namespace CYVITIX.Campaigns.Contract.Controllers
             var service = await _callEventsServiceDiscovery.GetServiceAsync(cancellationToken).ConfigureAwait(false);
             if (service is null)
             {
-                return this.FormatResponse(new ServiceNotAvaliableResponse($"{nameof(ICallEventsService)}"), "GetCallEventById");
+                return this.FormatResponse(new ServiceNotAvaliableResponse(nameof(ICallEventsService)), nameof(GetCallEventById));
             }
 
             var context = ConfigureCallContext(_requestData, cancellationToken);
@@ -101,7 +101,7 @@ namespace CYVITIX.Campaigns.Contract.Controllers
             };
 
             var response = await service.GetCallEventById(request, context).ConfigureAwait(false);
-            return this.FormatDataResponse(response, "GetCallEventById");
+            return this.FormatDataResponse(response, nameof(GetCallEventById));
         }
 
         [HttpPost]
@@ -111,7 +111,6 @@ namespace CYVITIX.Campaigns.Contract.Controllers
         public async Task<IActionResult> CreateCallEvent([FromBody] CreateCallEventRequest createCallEventRequest, CancellationToken cancellationToken = default
         )
         {
-            _ = ModelState;
             if (createCallEventRequest == null)
             {
                 throw new ArgumentNullException("CreateCallEventRequest", "Request body is null");
@@ -120,7 +119,7 @@ namespace CYVITIX.Campaigns.Contract.Controllers
             var callEventsService = await _callEventsServiceDiscovery.GetServiceAsync(cancellationToken).ConfigureAwait(false);
             if (callEventsService is null)
             {
-                return this.FormatResponse(new ServiceNotAvaliableResponse($"{nameof(ICallEventsService)}"), "CreateCallEvent");
+                return this.FormatResponse(new ServiceNotAvaliableResponse(nameof(ICallEventsService)), nameof(CreateCallEvent));
             }
 
             var context = ConfigureCallContext(_requestData, cancellationToken); 
@@ -139,7 +138,7 @@ namespace CYVITIX.Campaigns.Contract.Controllers
             var response = await callEventsService.CreateCallEvent(request, context).ConfigureAwait(false);
             if (response.Error != null)
             {
-                return this.FormatDataResponse(response, "CreateCallEvent");
+                return this.FormatDataResponse(response, nameof(CreateCallEvent));
             }
             
             if (!string.IsNullOrEmpty(createCallEventRequest.CallRecordId))
@@ -155,11 +154,11 @@ namespace CYVITIX.Campaigns.Contract.Controllers
                 var updateCallResponse = await callEventsService.CreateCallActionEvent(updateCallAction, context).ConfigureAwait(false);
                 if (updateCallResponse.Error != null)
                 {
-                    return this.FormatDataResponse(updateCallResponse, "CreateCallEvent");
+                    return this.FormatDataResponse(updateCallResponse, nameof(CreateCallEvent));
                 }
             }
 
-            return this.FormatDataResponse(response, "CreateCallEvent");
+            return this.FormatDataResponse(response, nameof(CreateCallEvent));
         }
 
         [HttpPost("bulk")]
@@ -172,7 +171,7 @@ namespace CYVITIX.Campaigns.Contract.Controllers
             var service = await _callEventsServiceDiscovery.GetServiceAsync(cancellationToken).ConfigureAwait(false);
             if (service is null)
             {
-                return this.FormatResponse(new ServiceNotAvaliableResponse($"{nameof(ICallEventsService)}"), "CreateBulkCallEvents");
+                return this.FormatResponse(new ServiceNotAvaliableResponse(nameof(ICallEventsService)), nameof(CreateBulkCallEvents));
             }
 
             var context = ConfigureCallContext(_requestData, cancellationToken);
@@ -187,7 +186,7 @@ namespace CYVITIX.Campaigns.Contract.Controllers
             };
 
             var response = await service.CreateBulkCallEvents(request, context).ConfigureAwait(false);
-            return this.FormatDataResponse(response, "CreateBulkCallEvents");
+            return this.FormatDataResponse(response, nameof(CreateBulkCallEvents));
         }
 
         [HttpPut]
@@ -200,7 +199,7 @@ namespace CYVITIX.Campaigns.Contract.Controllers
             var service = await _callEventsServiceDiscovery.GetServiceAsync(cancellationToken).ConfigureAwait(false);
             if (service is null)
             {
-                return this.FormatResponse(new ServiceNotAvaliableResponse($"{nameof(ICallEventsService)}"), "UpdateCallEvents");
+                return this.FormatResponse(new ServiceNotAvaliableResponse(nameof(ICallEventsService)), nameof(UpdateCallEvents));
             }
 
             var context = ConfigureCallContext(_requestData, cancellationToken);
@@ -214,7 +213,7 @@ namespace CYVITIX.Campaigns.Contract.Controllers
             };
 
             var response = await service.UpdateCallEvents(request, context).ConfigureAwait(false);
-            return this.FormatListResponse(response, "UpdateCallEvents");
+            return this.FormatListResponse(response, nameof(UpdateCallEvents));
         }
 
         [HttpPut("{id}")]
@@ -227,7 +226,7 @@ namespace CYVITIX.Campaigns.Contract.Controllers
             var service = await _callEventsServiceDiscovery.GetServiceAsync(cancellationToken).ConfigureAwait(false);
             if (service is null)
             {
-                return this.FormatResponse(new ServiceNotAvaliableResponse($"{nameof(ICallEventsService)}"), "UpdateCallEvent");
+                return this.FormatResponse(new ServiceNotAvaliableResponse(nameof(ICallEventsService)), nameof(UpdateCallEvent));
             }
 
             var context = ConfigureCallContext(_requestData, cancellationToken);
@@ -243,7 +242,7 @@ namespace CYVITIX.Campaigns.Contract.Controllers
             };
 
             var response = await service.UpdateCallEvent(request, context).ConfigureAwait(false);
-            return this.FormatDataResponse(response, "UpdateCallEvent");
+            return this.FormatDataResponse(response, nameof(UpdateCallEvent));
         }
 
         [HttpDelete("{id}")]
@@ -256,7 +255,7 @@ namespace CYVITIX.Campaigns.Contract.Controllers
             var service = await _callEventsServiceDiscovery.GetServiceAsync(cancellationToken).ConfigureAwait(false);
             if (service is null)
             {
-                return this.FormatResponse(new ServiceNotAvaliableResponse($"{nameof(ICallEventsService)}"), "DeleteCallEvent");
+                return this.FormatResponse(new ServiceNotAvaliableResponse(nameof(ICallEventsService)), nameof(DeleteCallEvent));
             }
 
             var context = ConfigureCallContext(_requestData, cancellationToken);
@@ -267,7 +266,7 @@ namespace CYVITIX.Campaigns.Contract.Controllers
             };
 
             var response = await service.DeleteCallEvent(request, context).ConfigureAwait(false);
-            return this.FormatDataResponse(response, "DeleteCallEvent");
+            return this.FormatDataResponse(response, nameof(DeleteCallEvent));
         }
 
         [HttpDelete]
@@ -280,7 +279,7 @@ namespace CYVITIX.Campaigns.Contract.Controllers
             var service = await _callEventsServiceDiscovery.GetServiceAsync(cancellationToken).ConfigureAwait(false);
             if (service is null)
             {
-                return this.FormatResponse(new ServiceNotAvaliableResponse($"{nameof(ICallEventsService)}"), "DeleteCallEvents");
+                return this.FormatResponse(new ServiceNotAvaliableResponse(nameof(ICallEventsService)), nameof(DeleteCallEvents));
             }
 
             var context = ConfigureCallContext(_requestData, cancellationToken);
@@ -291,7 +290,7 @@ namespace CYVITIX.Campaigns.Contract.Controllers
             };
 
             var response = await service.DeleteCallEvent(request, context).ConfigureAwait(false);
-            return this.FormatDataResponse(response, "DeleteCallEvents");
+            return this.FormatDataResponse(response, nameof(DeleteCallEvents));
         }
     }
 }

@@ -29,11 +29,11 @@ namespace CYVITIX.Campaigns.Contract.Controllers
 
         #endregion
 
-        public ScriptsController(IDiscoverableService<ICampaignsService>                 scriptsServiceDiscovery,
+        public ScriptsController(IDiscoverableService<ICampaignsService>                 campaignServiceDiscovery,
                                  IRequestData                                            requestData,
                                  ILogger<ScriptsController> logger) : base(logger)
         {
-            _campaignServiceDiscovery = scriptsServiceDiscovery;
+            _campaignServiceDiscovery = campaignServiceDiscovery;
             _requestData              = requestData;
         }
 

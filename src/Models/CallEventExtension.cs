@@ -45,8 +45,7 @@ public static class CallEventExtension
                 Id = callEvent.Id,
                 CreatedDate = callEvent.CreatedDate,
                 CreatedBy = callEvent.CreatedBy,
-                DeletedDateTime = callEvent.DeletedDateTime
-                , 
+                DeletedDateTime = callEvent.DeletedDateTime,
                 TenantCode=callEvent.TenantCode,
                 IsTimeSet = callEvent.IsTimeSet
                 
@@ -125,9 +124,9 @@ public static class CallEventExtension
          return assigneesDB;
      }
      
-   public static CYVITIX.Campaigns.Contract.Models.Data.PhoneNumberData ToModel(this TenantPhoneNumber phoneRecord)
+   public static PhoneNumberData ToModel(this TenantPhoneNumber phoneRecord)
     {
-        return new CYVITIX.Campaigns.Contract.Models.Data.PhoneNumberData
+        return new PhoneNumberData
         {
             Id = phoneRecord.Id,
             Number = phoneRecord.PhoneNumber,
@@ -165,7 +164,6 @@ public static class CallEventExtension
              Title = contact.Title
          };
      }
-     //<summary>
      //<summary>
      //AddressInformation to AddressInformationDB
      //</summary>
@@ -210,9 +208,8 @@ public static class CallEventExtension
 
      
     //<summary>
-    //<summary>
-    //CallEvent to CallEventDB
-    /// </summary>
+    //CallEvent to CallEventDataModel.CallEvent
+    //</summary>
     public static CallEventDataModel.CallEvent? ToCallEventResponse(this CYVITIX.Service.Datastore.Postgres.DomainModels.CallEvent callEvent, Contact contact, Account account)
     {
         if (callEvent == null)
@@ -299,7 +296,7 @@ public static class CallEventExtension
             return null;
         }
         
-        var interactions = new List<CYVITIX.Service.Datastore.Postgres.Models.Actions.Interaction>();
+        var interactions = new List<Interaction>();
         if (callEvent.Interactions != null && callEvent.Interactions.Any())
         {
             interactions = callEvent.Interactions.OrderByDescending(x => x.Time).ToList();
@@ -339,7 +336,7 @@ public static class CallEventExtension
         {
             throw new ArgumentNullException(nameof(callEvent), "CallEvent cannot be null.");
         }
-        var ds = new CallEventDataModel.CallEventDB
+        return new CallEventDataModel.CallEventDB
         {
             CallTime = callEvent.CallTime,
             CallTimeEnd = callEvent.CallTimeEnd,
@@ -369,7 +366,6 @@ public static class CallEventExtension
             DeletedDateTime = callEvent.DeletedDateTime,
             IsTimeSet = callEvent.IsTimeSet
         };
-        return ds;
     }
     
     
@@ -380,7 +376,7 @@ public static class CallEventExtension
     /// </summary>
     /// <param name="interactions">Collection of Interaction domain entities to convert.</param>
     /// <returns>List of InteractionDB data models.</returns>
-    public static List<InteractionDB> ToInteractionDBModel(this IEnumerable<CYVITIX.Service.Datastore.Postgres.Models.Actions.Interaction> interactions)
+    public static List<InteractionDB> ToInteractionDBModel(this IEnumerable<Interaction> interactions)
     {
         if (interactions == null)
         {

@@ -8,13 +8,13 @@ namespace CYVITIX.Campaigns.Contract.Models.CallEventDataModel
         {
             if (dt.HasValue)
             {
-                DateTime? datetime = dt.Value;
-                if (datetime.Value.Kind == DateTimeKind.Unspecified)
+                DateTime datetime = dt.Value;
+                if (datetime.Kind == DateTimeKind.Unspecified)
                 {
-                    datetime = DateTime.SpecifyKind(datetime.Value, DateTimeKind.Utc);
+                    datetime = DateTime.SpecifyKind(datetime, DateTimeKind.Utc);
                 }
 
-                return TimeZoneInfo.ConvertTimeToUtc(datetime.Value);
+                return TimeZoneInfo.ConvertTimeToUtc(datetime);
             }
             return DateTime.MinValue;
         }

@@ -25,12 +25,12 @@ public class Notification
     {
         Content ??= new Dictionary<string, string>();
 
-        Content["contactId"] = contact.Id;
-        Content["contactName"] = (contact.FirstName + " " + contact.LastName).Trim();
-        Content["contactPhotoUrl"] = contact.PhotoUrl;
-        Content["contactPhone"] = contact.Phone;
-        Content["contactMobilePhone"] = contact.MobilePhone;
-        Content["accountName"] = contact.AccountName;
+        Content[NotificationContentKeys.ContactId] = contact.Id;
+        Content[NotificationContentKeys.ContactName] = (contact.FirstName + " " + contact.LastName).Trim();
+        Content[NotificationContentKeys.ContactPhotoUrl] = contact.PhotoUrl;
+        Content[NotificationContentKeys.ContactPhone] = contact.Phone;
+        Content[NotificationContentKeys.ContactMobilePhone] = contact.MobilePhone;
+        Content[NotificationContentKeys.ContactAccountname] = contact.AccountName;
         return this;
     }
 }

@@ -9,9 +9,9 @@ namespace CYVITIX.Campaigns.Contract.Models.CallEventRequestResponse;
 [DataContract]
 public class CreateCallEventResponse : GrpcDataResponse<CallEventItemViewModel>
 {
-    public CreateCallEventResponse(CallEventItemViewModel campaign)
+    public CreateCallEventResponse(CallEventItemViewModel callEvent)
     {
-        Data = campaign;
+        Data = callEvent;
     }
 
     public CreateCallEventResponse(GrpcError error)

@@ -9,9 +9,9 @@ namespace CYVITIX.Campaigns.Contract.Models.CallEventRequestResponse;
 [DataContract]
 public class GetCallEventByIdResponse : GrpcDataResponse<CallEventDB>
 {
-    public GetCallEventByIdResponse(CallEventDB campaign)
+    public GetCallEventByIdResponse(CallEventDB callEvent)
     {
-        Data = campaign;
+        Data = callEvent;
     }
 
     public GetCallEventByIdResponse(GrpcError error)

@@ -1,4 +1,5 @@
 using Microsoft.AspNetCore.Authorization;
+using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Logging;
 using CYVITIX.Campaigns.Contract.Models.CallEventDataModel;
@@ -32,9 +33,9 @@ namespace CYVITIX.Campaigns.Contract.Controllers
         }
 
         [HttpGet]
-        [ProducesResponseType(typeof(GetCallEventsResponse), 200)]
-        [ProducesResponseType(typeof(GetCallEventsResponse), 404)]
-        [ProducesResponseType(typeof(GetCallEventsResponse), 400)]
+        [ProducesResponseType(typeof(GetCallEventsResponse), StatusCodes.Status200OK)]
+        [ProducesResponseType(typeof(GetCallEventsResponse), StatusCodes.Status404NotFound)]
+        [ProducesResponseType(typeof(GetCallEventsResponse), StatusCodes.Status400BadRequest)]
 
         public async Task<IActionResult> GetCallEvents([FromQuery] string[] userId, [FromQuery] string[] listId, [FromQuery] bool showAll, [FromQuery] string scheduledType, [FromQuery] string startTime, [FromQuery] string endTime, CancellationToken cancellationToken = default
         )
@@ -61,9 +62,9 @@ namespace CYVITIX.Campaigns.Contract.Controllers
         }
 
         [HttpGet("call")]
-        [ProducesResponseType(typeof(NextCallResponse), 200)]
-        [ProducesResponseType(typeof(NextCallResponse), 404)]
-        [ProducesResponseType(typeof(NextCallResponse), 400)]
+        [ProducesResponseType(typeof(NextCallResponse), StatusCodes.Status200OK)]
+        [ProducesResponseType(typeof(NextCallResponse), StatusCodes.Status404NotFound)]
+        [ProducesResponseType(typeof(NextCallResponse), StatusCodes.Status400BadRequest)]
         public async Task<IActionResult> GetNextCall([FromQuery] NextCallFeatureQuery request, CancellationToken cancellationToken = default
         )
         {
@@ -81,9 +82,9 @@ namespace CYVITIX.Campaigns.Contract.Controllers
 
 
         [HttpGet("{id}")]
-        [ProducesResponseType(typeof(GetCallEventByIdResponse), 200)]
-        [ProducesResponseType(typeof(GetCallEventByIdResponse), 404)]
-        [ProducesResponseType(typeof(GetCallEventByIdResponse), 400)]
+        [ProducesResponseType(typeof(GetCallEventByIdResponse), StatusCodes.Status200OK)]
+        [ProducesResponseType(typeof(GetCallEventByIdResponse), StatusCodes.Status404NotFound)]
+        [ProducesResponseType(typeof(GetCallEventByIdResponse), StatusCodes.Status400BadRequest)]
         public async Task<IActionResult> GetCallEventById(string id, CancellationToken cancellationToken = default
         )
         {
@@ -105,9 +106,9 @@ namespace CYVITIX.Campaigns.Contract.Controllers
         }
 
         [HttpPost]
-        [ProducesResponseType(typeof(CreateCallEventResponse), 200)]
-        [ProducesResponseType(typeof(CreateCallEventResponse), 404)]
-        [ProducesResponseType(typeof(CreateCallEventResponse), 400)]
+        [ProducesResponseType(typeof(CreateCallEventResponse), StatusCodes.Status200OK)]
+        [ProducesResponseType(typeof(CreateCallEventResponse), StatusCodes.Status404NotFound)]
+        [ProducesResponseType(typeof(CreateCallEventResponse), StatusCodes.Status400BadRequest)]
         public async Task<IActionResult> CreateCallEvent([FromBody] CreateCallEventRequest createCallEventRequest, CancellationToken cancellationToken = default
         )
         {
@@ -162,9 +163,9 @@ namespace CYVITIX.Campaigns.Contract.Controllers
         }
 
         [HttpPost("bulk")]
-        [ProducesResponseType(typeof(BulkCreateCallEventResponse), 200)]
-        [ProducesResponseType(typeof(BulkCreateCallEventResponse), 404)]
-        [ProducesResponseType(typeof(BulkCreateCallEventResponse), 400)]
+        [ProducesResponseType(typeof(BulkCreateCallEventResponse), StatusCodes.Status200OK)]
+        [ProducesResponseType(typeof(BulkCreateCallEventResponse), StatusCodes.Status404NotFound)]
+        [ProducesResponseType(typeof(BulkCreateCallEventResponse), StatusCodes.Status400BadRequest)]
         public async Task<IActionResult> CreateBulkCallEvents([FromBody] BulkCreateCallEventRequest createCallEventRequest, CancellationToken cancellationToken = default
         )
         {
@@ -190,9 +191,9 @@ namespace CYVITIX.Campaigns.Contract.Controllers
         }
 
         [HttpPut]
-        [ProducesResponseType(typeof(UpdateCallEventsResponse), 200)]
-        [ProducesResponseType(typeof(UpdateCallEventsResponse), 404)]
-        [ProducesResponseType(typeof(UpdateCallEventsResponse), 400)]
+        [ProducesResponseType(typeof(UpdateCallEventsResponse), StatusCodes.Status200OK)]
+        [ProducesResponseType(typeof(UpdateCallEventsResponse), StatusCodes.Status404NotFound)]
+        [ProducesResponseType(typeof(UpdateCallEventsResponse), StatusCodes.Status400BadRequest)]
         public async Task<IActionResult> UpdateCallEvents([FromBody] UpdateCallEventsRequest updateCallEventRequest, CancellationToken cancellationToken = default
         )
         {
@@ -217,9 +218,9 @@ namespace CYVITIX.Campaigns.Contract.Controllers
         }
 
         [HttpPut("{id}")]
-        [ProducesResponseType(typeof(UpdateCallEventResponse), 200)]
-        [ProducesResponseType(typeof(UpdateCallEventResponse), 404)]
-        [ProducesResponseType(typeof(UpdateCallEventResponse), 400)]
+        [ProducesResponseType(typeof(UpdateCallEventResponse), StatusCodes.Status200OK)]
+        [ProducesResponseType(typeof(UpdateCallEventResponse), StatusCodes.Status404NotFound)]
+        [ProducesResponseType(typeof(UpdateCallEventResponse), StatusCodes.Status400BadRequest)]
         public async Task<IActionResult> UpdateCallEvent(string id, [FromBody] UpdateCallEventRequestCommand updateCallEventRequestCommand, CancellationToken cancellationToken = default
         )
         {
@@ -246,9 +247,9 @@ namespace CYVITIX.Campaigns.Contract.Controllers
         }
 
         [HttpDelete("{id}")]
-        [ProducesResponseType(typeof(AddCallActionResponse<bool>), 200)]
-        [ProducesResponseType(typeof(AddCallActionResponse<bool>), 404)]
-        [ProducesResponseType(typeof(AddCallActionResponse<bool>), 400)]
+        [ProducesResponseType(typeof(AddCallActionResponse<bool>), StatusCodes.Status200OK)]
+        [ProducesResponseType(typeof(AddCallActionResponse<bool>), StatusCodes.Status404NotFound)]
+        [ProducesResponseType(typeof(AddCallActionResponse<bool>), StatusCodes.Status400BadRequest)]
         public async Task<IActionResult> DeleteCallEvent(string id, CancellationToken cancellationToken = default
         )
         {
@@ -270,9 +271,9 @@ namespace CYVITIX.Campaigns.Contract.Controllers
         }
 
         [HttpDelete]
-        [ProducesResponseType(typeof(AddCallActionResponse<bool>), 200)]
-        [ProducesResponseType(typeof(AddCallActionResponse<bool>), 404)]
-        [ProducesResponseType(typeof(AddCallActionResponse<bool>), 400)]
+        [ProducesResponseType(typeof(AddCallActionResponse<bool>), StatusCodes.Status200OK)]
+        [ProducesResponseType(typeof(AddCallActionResponse<bool>), StatusCodes.Status404NotFound)]
+        [ProducesResponseType(typeof(AddCallActionResponse<bool>), StatusCodes.Status400BadRequest)]
         public async Task<IActionResult> DeleteCallEvents([FromQuery] List<string> ids, CancellationToken cancellationToken = default
         )
         {

@@ -1,6 +1,7 @@
 #region using
 
 using Microsoft.AspNetCore.Authorization;
+using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Logging;
 using System.Threading;
@@ -40,9 +41,9 @@ namespace CYVITIX.Campaigns.Contract.Controllers
         #region Methods
 
         [HttpPost]
-        [ProducesResponseType(typeof(ObjectResponse<ScriptData>), 200)]
-        [ProducesResponseType(typeof(ServiceNotAvaliableResponse), 503)]
-        [ProducesResponseType(401)]
+        [ProducesResponseType(typeof(ObjectResponse<ScriptData>), StatusCodes.Status200OK)]
+        [ProducesResponseType(typeof(ServiceNotAvaliableResponse), StatusCodes.Status503ServiceUnavailable)]
+        [ProducesResponseType(StatusCodes.Status401Unauthorized)]
         public async Task<IActionResult> AddScriptAsync([FromBody] AddScriptRequest request,
                                                              CancellationToken cancellationToken = default)
         {
@@ -65,9 +66,9 @@ namespace CYVITIX.Campaigns.Contract.Controllers
         }
 
         [HttpGet("{teamId}/team")]
-        [ProducesResponseType(typeof(ListResponse<ScriptData>), 200)]
-        [ProducesResponseType(typeof(ServiceNotAvaliableResponse), 503)]
-        [ProducesResponseType(401)]
+        [ProducesResponseType(typeof(ListResponse<ScriptData>), StatusCodes.Status200OK)]
+        [ProducesResponseType(typeof(ServiceNotAvaliableResponse), StatusCodes.Status503ServiceUnavailable)]
+        [ProducesResponseType(StatusCodes.Status401Unauthorized)]
         public async Task<IActionResult> ListScriptsAsync([FromRoute]  string             teamId,
                                                           [FromQuery]  GrpcPagedRequest     pagination,
                                                           CancellationToken cancellationToken = default)
@@ -92,9 +93,9 @@ namespace CYVITIX.Campaigns.Contract.Controllers
         }
 
         [HttpGet("{scriptId}")]
-        [ProducesResponseType(typeof(ObjectResponse<ScriptData>), 200)]
-        [ProducesResponseType(typeof(ServiceNotAvaliableResponse), 503)]
-        [ProducesResponseType(401)]
+        [ProducesResponseType(typeof(ObjectResponse<ScriptData>), StatusCodes.Status200OK)]
+        [ProducesResponseType(typeof(ServiceNotAvaliableResponse), StatusCodes.Status503ServiceUnavailable)]
+        [ProducesResponseType(StatusCodes.Status401Unauthorized)]
         public async Task<IActionResult> GetScriptAsync([FromRoute] GetScriptRequest request,
                                                      CancellationToken cancellationToken = default)
         {
@@ -117,9 +118,9 @@ namespace CYVITIX.Campaigns.Contract.Controllers
         }
 
         [HttpDelete("{scriptId}")]
-        [ProducesResponseType(typeof(SuccessResponse), 200)]
-        [ProducesResponseType(typeof(ServiceNotAvaliableResponse), 503)]
-        [ProducesResponseType(401)]
+        [ProducesResponseType(typeof(SuccessResponse), StatusCodes.Status200OK)]
+        [ProducesResponseType(typeof(ServiceNotAvaliableResponse), StatusCodes.Status503ServiceUnavailable)]
+        [ProducesResponseType(StatusCodes.Status401Unauthorized)]
         public async Task<IActionResult> DeleteScriptAsync([FromRoute] DeleteScriptRequest request,
                                                         CancellationToken cancellationToken = default)
         {
@@ -142,9 +143,9 @@ namespace CYVITIX.Campaigns.Contract.Controllers
         }
 
         [HttpPut("{scriptId}")]
-        [ProducesResponseType(typeof(ObjectResponse<ScriptData>), 200)]
-        [ProducesResponseType(typeof(ServiceNotAvaliableResponse), 503)]
-        [ProducesResponseType(401)]
+        [ProducesResponseType(typeof(ObjectResponse<ScriptData>), StatusCodes.Status200OK)]
+        [ProducesResponseType(typeof(ServiceNotAvaliableResponse), StatusCodes.Status503ServiceUnavailable)]
+        [ProducesResponseType(StatusCodes.Status401Unauthorized)]
         public async Task<IActionResult> UpdateScriptAsync([FromRoute] string scriptId, [FromBody]  UpdateScriptRequest request,
                                                         CancellationToken cancellationToken = default)
         {

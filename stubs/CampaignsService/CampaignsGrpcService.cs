@@ -25,7 +25,7 @@ public class CampaignsGrpcService(Store store, IConfiguration configuration) : I
         {
             if (store.Scripts.Count(script => script.TeamId == request.TeamId) >= limit)
             {
-                return Task.FromResult(new AddScriptResponse(new GrpcError(409, $"team '{request.TeamId}' already holds {limit} scripts, the most it may")));
+                return Task.FromResult(new AddScriptResponse(new GrpcError(StatusCodes.Status409Conflict, $"team '{request.TeamId}' already holds {limit} scripts, the most it may")));
             }
 
             var script = new ScriptData

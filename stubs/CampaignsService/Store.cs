@@ -67,9 +67,9 @@ public record Caller(string UserId, string TenantCode)
 
 public static class Errors
 {
-    public static GrpcError BadRequest(string message) => new(400, message);
+    public static GrpcError BadRequest(string message) => new(StatusCodes.Status400BadRequest, message);
 
-    public static GrpcError NotFound(string what, string id) => new(404, $"{what} '{id}' was not found");
+    public static GrpcError NotFound(string what, string id) => new(StatusCodes.Status404NotFound, $"{what} '{id}' was not found");
 }
 
 public static class Times

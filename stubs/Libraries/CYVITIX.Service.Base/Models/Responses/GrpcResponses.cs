@@ -1,5 +1,7 @@
 // Stand-in for the outside library CYVITIX.Service.Base: the bases of the contract's gRPC responses.
 // They carry no [DataContract]: each response declares its own members, in its own order.
+using Microsoft.AspNetCore.Http;
+
 namespace CYVITIX.Service.Base.Models.Responses;
 
 public class GrpcResponse
@@ -29,6 +31,6 @@ public class ServiceNotAvaliableResponse : GrpcResponse
 {
     public ServiceNotAvaliableResponse(string serviceName)
     {
-        Error = new GrpcError(503, $"{serviceName} is not available");
+        Error = new GrpcError(StatusCodes.Status503ServiceUnavailable, $"{serviceName} is not available");
     }
 }

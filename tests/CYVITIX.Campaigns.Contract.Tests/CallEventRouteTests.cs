@@ -3,7 +3,7 @@ using System.Net;
 namespace CYVITIX.Campaigns.Contract.Tests;
 
 /// <summary>
-/// The call-event jobs through the gateway, as a user calls them. The service's data lives as long as
+/// The call-event routes through the gateway, as a user calls them. The service's data lives as long as
 /// the class's stack: each test works on a day of its own.
 /// </summary>
 public class CallEventRouteTests(CampaignsStack stack) : IClassFixture<CampaignsStack>
@@ -21,7 +21,7 @@ public class CallEventRouteTests(CampaignsStack stack) : IClassFixture<Campaigns
     private Task<System.Text.Json.JsonElement> List(string query) => _client.GetAsync($"/api/v1/callevents?{query}").Read();
 
     [Fact]
-    public async Task Job1_lists_call_events_of_the_window_with_their_contact()
+    public async Task Lists_call_events_of_the_window_with_their_contact()
     {
         var id = await Create("2031-01-01", "10");
 
@@ -49,7 +49,7 @@ public class CallEventRouteTests(CampaignsStack stack) : IClassFixture<Campaigns
     }
 
     [Fact]
-    public async Task Job2_gives_the_users_earliest_call_that_is_not_past()
+    public async Task Gives_the_users_earliest_call_that_is_not_past()
     {
         var later = DateTime.UtcNow.AddDays(3);
         var sooner = DateTime.UtcNow.AddDays(2);
@@ -75,7 +75,7 @@ public class CallEventRouteTests(CampaignsStack stack) : IClassFixture<Campaigns
     }
 
     [Fact]
-    public async Task Job3_gets_a_call_event_by_id_with_who_created_it_and_their_tenant()
+    public async Task Gets_a_call_event_by_id_with_who_created_it_and_their_tenant()
     {
         var id = await Create("2031-01-03", "10", contactId: "c-2");
 
@@ -87,7 +87,7 @@ public class CallEventRouteTests(CampaignsStack stack) : IClassFixture<Campaigns
     }
 
     [Fact]
-    public async Task Job4_creates_a_call_event_and_adds_a_callback_to_the_call_record()
+    public async Task Creates_a_call_event_and_adds_a_callback_to_the_call_record()
     {
         var created = (await _client.Post("/api/v1/callevents", new
         {
@@ -111,7 +111,7 @@ public class CallEventRouteTests(CampaignsStack stack) : IClassFixture<Campaigns
     }
 
     [Fact]
-    public async Task Job5_bulk_creates_the_events_in_the_window_with_the_requests_data_source()
+    public async Task Bulk_creates_the_events_in_the_window_with_the_requests_data_source()
     {
         // u-9 is no user of the seed: the stored event has its user id but no user loaded with it.
         var inside = new { id = "bulk-in", userId = "u-9", contactId = "c-2", campaignId = "cmp-1", callTime = "2031-01-06T10:00:00Z", isTimeSet = true,
@@ -129,7 +129,7 @@ public class CallEventRouteTests(CampaignsStack stack) : IClassFixture<Campaigns
     }
 
     [Fact]
-    public async Task Job6_updates_several_call_events_at_once()
+    public async Task Updates_several_call_events_at_once()
     {
         var first = await Create("2031-01-09", "09");
         var second = await Create("2031-01-09", "10");
@@ -142,7 +142,7 @@ public class CallEventRouteTests(CampaignsStack stack) : IClassFixture<Campaigns
     }
 
     [Fact]
-    public async Task Job7_updates_one_call_event()
+    public async Task Updates_one_call_event()
     {
         var id = await Create("2031-01-11", "09");
 
@@ -154,7 +154,7 @@ public class CallEventRouteTests(CampaignsStack stack) : IClassFixture<Campaigns
     }
 
     [Fact]
-    public async Task Job8_deletes_a_call_event_from_every_list()
+    public async Task Deletes_a_call_event_from_every_list()
     {
         var id = await Create("2031-01-12", "09");
         var kept = await Create("2031-01-12", "10");
@@ -168,7 +168,7 @@ public class CallEventRouteTests(CampaignsStack stack) : IClassFixture<Campaigns
     }
 
     [Fact]
-    public async Task Job9_deletes_the_listed_call_events()
+    public async Task Deletes_the_listed_call_events()
     {
         var first = await Create("2031-01-13", "09");
         var second = await Create("2031-01-13", "10");
@@ -180,7 +180,7 @@ public class CallEventRouteTests(CampaignsStack stack) : IClassFixture<Campaigns
     }
 
     [Fact]
-    public async Task Job10_v2_pages_and_orders_call_events()
+    public async Task V2_pages_and_orders_call_events()
     {
         var nine = await Create("2031-01-14", "09", contactId: "c-2");
         var ten = await Create("2031-01-14", "10", contactId: "c-2");
@@ -221,7 +221,7 @@ public class CallEventRouteTests(CampaignsStack stack) : IClassFixture<Campaigns
     }
 
     [Fact]
-    public async Task Job16_answers_401_without_sign_in_and_503_without_a_service_address()
+    public async Task Answers_401_without_sign_in_and_503_without_a_service_address()
     {
         await stack.Gateway.CreateClient().GetAsync("/api/v1/callevents").Read(HttpStatusCode.Unauthorized);
 

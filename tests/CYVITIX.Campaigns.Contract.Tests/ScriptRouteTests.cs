@@ -3,7 +3,7 @@ using System.Text.Json;
 
 namespace CYVITIX.Campaigns.Contract.Tests;
 
-/// <summary>The script jobs through the gateway, as a user calls them; each test uses a team of its own.</summary>
+/// <summary>The script routes through the gateway, as a user calls them; each test uses a team of its own.</summary>
 public class ScriptRouteTests(CampaignsStack stack) : IClassFixture<CampaignsStack>
 {
     private const string Scripts = "/api/v1/Scripts";
@@ -13,7 +13,7 @@ public class ScriptRouteTests(CampaignsStack stack) : IClassFixture<CampaignsSta
         (await _client.Post(Scripts, new { teamId, name, description = $"{name} for {teamId}", scriptBody = $"Hello from {name}" }).Read()).GetProperty("data");
 
     [Fact]
-    public async Task Job11_adds_a_script_created_by_the_caller()
+    public async Task Adds_a_script_created_by_the_caller()
     {
         var script = await Add("team-add", "Opener");
 
@@ -48,7 +48,7 @@ public class ScriptRouteTests(CampaignsStack stack) : IClassFixture<CampaignsSta
     }
 
     [Fact]
-    public async Task Job12_lists_a_page_of_the_teams_scripts()
+    public async Task Lists_a_page_of_the_teams_scripts()
     {
         await Add("team-list", "First");
         await Add("team-list", "Second");
@@ -62,7 +62,7 @@ public class ScriptRouteTests(CampaignsStack stack) : IClassFixture<CampaignsSta
     }
 
     [Fact]
-    public async Task Job13_gets_a_script_by_id_and_404_for_an_unknown_one()
+    public async Task Gets_a_script_by_id_and_404_for_an_unknown_one()
     {
         var id = (await Add("team-get", "Closer")).Text("id");
 
@@ -73,7 +73,7 @@ public class ScriptRouteTests(CampaignsStack stack) : IClassFixture<CampaignsSta
     }
 
     [Fact]
-    public async Task Job14_updates_a_script_and_sets_its_last_modified_date()
+    public async Task Updates_a_script_and_sets_its_last_modified_date()
     {
         var id = (await Add("team-update", "Draft")).Text("id");
 
@@ -86,7 +86,7 @@ public class ScriptRouteTests(CampaignsStack stack) : IClassFixture<CampaignsSta
     }
 
     [Fact]
-    public async Task Job15_deletes_a_script()
+    public async Task Deletes_a_script()
     {
         var id = (await Add("team-delete", "Old")).Text("id");
 

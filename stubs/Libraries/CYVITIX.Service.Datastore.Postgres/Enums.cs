@@ -1,5 +1,5 @@
 // Stand-in for the outside library CYVITIX.Service.Datastore.Postgres: the datastore's enums,
-// with the member names that the contract's code and its jobs use.
+// with the member names that the contract's code and the stand-in service use.
 namespace CYVITIX.Service.Datastore.Postgres.Enums;
 
 public enum ActionType { Callback }

@@ -4,7 +4,7 @@ using CYVITIX.Service.Datastore.Postgres.Enums;
 namespace CYVITIX.Campaigns.Contract.Models.Data;
 
 [DataContract]
-public class AssigneeData()
+public class AssigneeData
 {
 	[DataMember(Order = 1)]
 	public AssigneeType Type { get; set; }

@@ -26,11 +26,10 @@ namespace CYVITIX.Campaigns.Contract.Models.CallEventDataModel
             DocumentId = documentId;
         }
 
-        protected DocumentNotFoundException(string documentId, SerializationInfo info,
+        protected DocumentNotFoundException(SerializationInfo info,
             StreamingContext context)
             : base(info, context)
         {
-            DocumentId = documentId;
         }
     }
 }

@@ -25,11 +25,10 @@ namespace CYVITIX.Campaigns.Contract.Models.CallEventDataModel
             Document = document;
         }
 
-        protected DocumentUpdateException(IDocument document, SerializationInfo info,
+        protected DocumentUpdateException(SerializationInfo info,
             StreamingContext context)
             : base(info, context)
         {
-            Document = document;
         }
     }
 }
